@@ -23,7 +23,7 @@ public class FruitsHandler : IRequestHandler<Fruits, string[]>
 {
     public Task<string[]> Handle(Fruits query, CancellationToken cancellationToken)
     {
-        var fruits = new[] { "apple", "pear", "plum" };
+        var fruits = new[] { "apple", "fig", "plum" };
         return Task.FromResult(fruits.Where(f => f.Contains(query.SieveModel.Filters ?? "")).ToArray());
     }
 }
